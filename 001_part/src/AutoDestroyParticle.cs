@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class AutoDestroyParticle : MonoBehaviour {
+	private float delTime = 0f;
+	private ParticleSystem[] system ;
+	public float maxLifeTime = 2.5f;
+	void Start () 
+	{
+		system = GetComponentsInChildren<ParticleSystem>();
+	}
+
+	void Update () 
+	{
+		delTime += Time.deltaTime;
+		// Returns the object to the pool. It is destroyed only when the pool refuses it.
+		if(delTime >= maxLifeTime)
+		{
+			if (!PrefabManager.Instance().Despawn(transform))
+				Destroy(gameObject);
+		}
+	}
+}
