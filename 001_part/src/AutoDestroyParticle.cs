@@ -9,6 +9,12 @@ public class AutoDestroyParticle : MonoBehaviour {
 		system = GetComponentsInChildren<ParticleSystem>();
 	}
 
+	// 对象池再次取出时重新计时
+	void OnEnable ()
+	{
+		delTime = 0f;
+	}
+
 	void Update () 
 	{
 		delTime += Time.deltaTime;

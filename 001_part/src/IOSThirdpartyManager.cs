@@ -202,9 +202,7 @@ public class IOSThirdpartyManager : MonoBehaviour
             curOrder = _order;
 
             string roleName = GlobalFunc.GetPlayerName(UserData.instance.guid, UserData.instance.userName);
-            // Uses mSDKMng directly rather than sdkMng, so it throws if no manager has been
-            // created yet.
-            mSDKMng.payOrder(curGoods.mPrice, _order, curGoods.mName, curGoods.mIap, roleName);
+            sdkMng.payOrder(curGoods.mPrice, _order, curGoods.mName, curGoods.mIap, roleName);
 
             // A repeated order id makes Add throw; curGoods is replaced afterwards so the next Pay
             // can start.

@@ -181,8 +181,7 @@ public class UDStatistics2 : MonoBehaviour
         jsonValue.Add(RECORD_KEY_TIME, new LitJson.JSONData(nowTimestamp.ToString())); 
         // The channel is stored as the text "1" followed by the channel id, not as a number.
         jsonValue.Add(RECORD_KEY_CHANNEL, "1" + ChannelMgr.GetInstance().getChannelId());
-        // The guid goes through float here, so large ids can lose precision.
-        jsonValue.Add(RECORD_KEY_UID, new LitJson.JSONData((float)UserData.instance.guid));
+        jsonValue.Add(RECORD_KEY_UID, new LitJson.JSONData(UserData.instance.guid));
         jsonValue.Add(RECORD_KEY_LEVEL, new LitJson.JSONData(HeroManager.instance.getMainHero().level));
         jsonValue.Add(RECORD_KEY_VIP, new LitJson.JSONData(UserData.instance.vipLevel));
         jsonValue.Add(RECORD_KEY_MODULE, new LitJson.JSONData((int)uiState));

@@ -137,7 +137,7 @@ namespace UnityEngine
                     continue;
                 if (nowActive)
                     mb.Wake();
-                mb.SendMessageByName(nowActive ? "OnEnable" : "OnDisable");
+                mb.SetEnabled(nowActive);
             }
             foreach (Transform child in mTransform.children.ToList())
             {
@@ -154,7 +154,7 @@ namespace UnityEngine
             if (mb != null && activeInHierarchy)
             {
                 mb.Wake();
-                mb.SendMessageByName("OnEnable");
+                mb.SetEnabled(true);
             }
             return c;
         }
@@ -198,12 +198,11 @@ namespace UnityEngine
                 return;
             foreach (Transform child in mTransform.children.ToList())
                 child.gameObject.DestroyNow();
-            bool wasActive = activeInHierarchy;
             foreach (Component c in components.ToList())
             {
                 MonoBehaviour mb = c as MonoBehaviour;
-                if (mb != null && wasActive)
-                    mb.SendMessageByName("OnDisable");
+                if (mb != null)
+                    mb.SetEnabled(false);
                 if (mb != null && mb.awoken)
                     mb.SendMessageByName("OnDestroy");
                 c.destroyed = true;
@@ -268,8 +267,8 @@ namespace UnityEngine
             if (this is Transform)
                 throw new InvalidOperationException("Destroying the transform component is not allowed.");
             MonoBehaviour mb = this as MonoBehaviour;
-            if (mb != null && gameObject.activeInHierarchy)
-                mb.SendMessageByName("OnDisable");
+            if (mb != null)
+                mb.SetEnabled(false);
             if (mb != null && mb.awoken)
                 mb.SendMessageByName("OnDestroy");
             gameObject.components.Remove(this);
@@ -381,6 +380,18 @@ namespace UnityEngine
         internal bool started;
 
         private static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
+
+        private bool mEnabled;
+
+        /// <summary>Sends OnEnable or OnDisable when the behaviour's state changes.</summary>
+        internal void SetEnabled(bool value)
+        {
+            if (mEnabled != value)
+            {
+                mEnabled = value;
+                SendMessageByName(value ? "OnEnable" : "OnDisable");
+            }
+        }
 
         internal void Wake()
         {
