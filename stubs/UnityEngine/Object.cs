@@ -23,12 +23,6 @@ namespace UnityEngine
             destroyed = true;
         }
 
-        public static Object Instantiate(Object original)
-        {
-            Transform t = original is GameObject ? ((GameObject)original).transform : ((Component)original).transform;
-            return Instantiate(original, t.position, t.rotation);
-        }
-
         /// <summary>
         /// Copies the object with its children and components; public fields are copied the way the
         /// engine serializes them, references into the copied hierarchy pointing at the copies.
