@@ -193,14 +193,7 @@ namespace UnityEngine
             foreach (Transform child in mTransform.children.ToList())
                 child.gameObject.DestroyNow();
             foreach (Component c in components.ToList())
-            {
-                MonoBehaviour mb = c as MonoBehaviour;
-                if (mb != null)
-                    mb.SetEnabled(false);
-                if (mb != null && mb.awoken)
-                    mb.SendMessageByName("OnDestroy");
-                c.destroyed = true;
-            }
+                c.Release();
             destroyed = true;
             mTransform.SetParentLocal(null);
             Scene.objects.Remove(this);
@@ -260,14 +253,22 @@ namespace UnityEngine
         {
             if (this is Transform)
                 throw new InvalidOperationException("Destroying the transform component is not allowed.");
+            Release();
+            gameObject.components.Remove(this);
+            Scene.Forget();
+        }
+
+        /// <summary>Sends a behaviour's OnDisable and OnDestroy, and marks the component destroyed.</summary>
+        internal void Release()
+        {
             MonoBehaviour mb = this as MonoBehaviour;
             if (mb != null)
+            {
                 mb.SetEnabled(false);
-            if (mb != null && mb.awoken)
-                mb.SendMessageByName("OnDestroy");
-            gameObject.components.Remove(this);
+                if (mb.awoken)
+                    mb.SendMessageByName("OnDestroy");
+            }
             destroyed = true;
-            Scene.Forget();
         }
 
         /// <summary>Copies the serialized state into a fresh copy made by Instantiate.</summary>
