@@ -158,7 +158,10 @@ public class SdkTests : TestScene, IClassFixture<ServerFixture>, IDisposable
         Assert.NotEqual(first, paid);
         server.MarkPaid(paid);
         manager.PaySucceed("ok");
+        manager.CheckPayTimeout();
         RunUntil(() => UserData.instance.diamond == 60);
+        Run(0.5f);
+        Assert.Equal(60, UserData.instance.diamond);
 
         string unpaid = PayForOrder("2");
         manager.PaySucceed("ok");

@@ -315,10 +315,14 @@ public class IOSThirdpartyManager : MonoBehaviour
         if (m_goodsInfo.ContainsKey(_order))
         {
             GoodsInfo goodsInfo = m_goodsInfo[_order];
-            goodsInfo.mIsActive = false;
 
-            // Delivers the goods; the order is deactivated first so later checks on it do nothing.
-            AndroidScript.instance.PayCallBack(goodsInfo.mId, goodsInfo.mIap);
+            // Delivers the goods once; the order is deactivated first so later checks and
+            // replies on it do nothing.
+            if (goodsInfo.mIsActive)
+            {
+                goodsInfo.mIsActive = false;
+                AndroidScript.instance.PayCallBack(goodsInfo.mId, goodsInfo.mIap);
+            }
         }
     }
 
