@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Bullet_lightning : MonoBehaviour {
 
-	Transform cha1;
+	Transform player;
 
 	// 物体位置的输
 	private Transform mytransform;
@@ -12,14 +12,14 @@ public class Bullet_lightning : MonoBehaviour {
 		mytransform = transform;
 
 		// 角色
-		cha1 = GameObject.FindWithTag("Player").transform;
+		player = GameObject.FindWithTag("Player").transform;
 
 	}
 
 	void OnEnable () {
 	
 		// Starts 1.5 units above the player, with a small horizontal jitter.
-		mytransform.position = cha1.transform.position + new Vector3(Random.Range(-0.02f,0.04f),1.5f,Random.Range(-0.02f,0.04f));
+		mytransform.position = player.transform.position + new Vector3(Random.Range(-0.02f,0.04f),1.5f,Random.Range(-0.02f,0.04f));
 
 	}
 	

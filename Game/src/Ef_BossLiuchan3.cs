@@ -69,7 +69,7 @@ public class Ef_BossLiuchan3 : Ef_base
 		delay += Time.deltaTime;
 		if(delay > m_fxdelay)
 		{
-			Transform newFx = PrefabManager.Instance().Spawn(fx, nextPos, Quaternion.identity) as Transform;
+			Transform newFx = PrefabManager.Instance().Spawn(fx, nextPos, Quaternion.identity);
 			
 			// The effect is spawned inactive so that m_user and m_skillId are set before its
 			// OnEnable runs.

@@ -366,8 +366,8 @@ public static class GlobalData
     /// <summary>
     /// Reference resolution used for UI scaling, 1280×720, which is a 16:9 aspect ratio.
     /// </summary>
-    public const float STANDARD_WIDTH = (float)1280;			//标准屏幕宽度
-    public const float STANDARD_HEIGHT = (float)720;
+    public const float STANDARD_WIDTH = 1280f;			//标准屏幕宽度
+    public const float STANDARD_HEIGHT = 720f;
 
 	public static bool bUsePriceMin = false;									//海外版使用Price_min
 
@@ -471,7 +471,7 @@ public static class GlobalData
         // The property-name lookup goes through GlobalFunc rather than reading NewHeroPropertyName
         // here, so the bounds check above relies on GlobalFunc reporting the length of the same
         // table it reads from.
-        return GlobalFunc.GetNewHeroPropertyName((int)pro);
+        return GlobalFunc.GetNewHeroPropertyName(index);
     }
 
 	public static bool bPrintDailyRefreshLog = false;	//打印日志开关

@@ -110,18 +110,18 @@ public class VipDataManager : MonoBehaviour {
 	{
 		int playerVIPLevelUpNumber = UserData.instance.vipLevelUpNumber;
 		UnityEngine.Debug.Log("show vip level up number" + playerVIPLevelUpNumber);
-		int playerV1PLevel = (int)UserData.instance.vipLevel;
+		int playerVIPLevel = UserData.instance.vipLevel;
 		// More than one tip is pending, so this tip gets a click handler that chains to the next
 		// one. The last tip gets null, which ends the chain once the count reaches 0.
 		if (playerVIPLevelUpNumber - 1 > 0)
 		{
 			UserData.instance.vipLevelUpNumber = playerVIPLevelUpNumber - 1;
-			UITipManager.instance.showVipTip(playerV1PLevel - playerVIPLevelUpNumber + 1, new UITipManager.DelOnClick(this.btnClick));
+			UITipManager.instance.showVipTip(playerVIPLevel - playerVIPLevelUpNumber + 1, new UITipManager.DelOnClick(this.btnClick));
 		}
 		else
 		{
 			UserData.instance.vipLevelUpNumber = playerVIPLevelUpNumber - 1;
-			UITipManager.instance.showVipTip(playerV1PLevel - playerVIPLevelUpNumber + 1, null);
+			UITipManager.instance.showVipTip(playerVIPLevel - playerVIPLevelUpNumber + 1, null);
 		}
 	}
 
@@ -216,7 +216,7 @@ public class VipDataManager : MonoBehaviour {
 	/// </summary>
 	public static int GetMaterialBonus()
 	{
-		int vipLevel = (int)UserData.instance.vipLevel;
+		int vipLevel = UserData.instance.vipLevel;
 		int bonus = 0;
 		if (vipLevel >= 6) 
 			bonus = 50;
